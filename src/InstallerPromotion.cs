@@ -10,7 +10,7 @@ namespace Rockabilly.Common
 	[RunInstallerAttribute(true)]
 	public class InstallerPromotion : Installer
 	{
-		public InstallerPromotion() : base()
+		public InstallerPromotion()
 		{
 		}
 
